@@ -93,6 +93,16 @@ namespace SuperTopoLib
   }
 
   /// <summary>
+  /// The coclass interface: "new SuperTopo()" creates a SuperTopoClass.
+  /// </summary>
+  [ComImport()]
+  [Guid("EFAB7BA0-72AD-43E9-B929-F2D6CF560991")]
+  [CoClass(typeof(SuperTopoClass))]
+  public interface SuperTopo : _DSuperTopo, _DSuperTopoEvents_Event
+  {
+  }
+
+  /// <summary>
   /// The event source interface. The component raises ReadyStateChange on it through IDispatch.
   /// </summary>
   [TypeLibType(((short) 0x1000)), Guid("6B9C2C18-67DF-4017-85D9-18CE45B3ED1E"), ComImport, InterfaceType(2)]
@@ -111,6 +121,16 @@ namespace SuperTopoLib
   /// </summary>
   [ComVisible(false)]
   public delegate void _DSuperTopoEvents_ReadyStateChangeEventHandler();
+
+  /// <summary>
+  /// The managed face of _DSuperTopoEvents; a subscription goes through the provider named here.
+  /// </summary>
+  [ComEventInterface(typeof(_DSuperTopoEvents), typeof(_DSuperTopoEvents_EventProvider))]
+  [ComVisible(false)]
+  public interface _DSuperTopoEvents_Event
+  {
+    event _DSuperTopoEvents_ReadyStateChangeEventHandler ReadyStateChange;
+  }
 
   /// <summary>
   /// Rule codes are fixed by the component, so values must never be renumbered. There is no member
@@ -153,6 +173,16 @@ namespace SuperTopoLib
     /// 0x1f is 31, the next code after sctAreaNoSelfIntersect.
     /// </summary>
     sctLineNoIntersectionWith = 0x1f
+  }
+
+  /// <summary>
+  /// The coclass interface: "new soTopoCheck()" creates a soTopoCheckClass.
+  /// </summary>
+  [ComImport()]
+  [Guid("C17E3C21-5E45-471F-AEDC-57DCBAF50B13")]
+  [CoClass(typeof(soTopoCheckClass))]
+  public interface soTopoCheck : IsoTopoCheck
+  {
   }
 
   /// <summary>

@@ -145,5 +145,12 @@ namespace SuperTopoLib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+        
+        /// <summary>
+        /// Raised by the control through _DSuperTopoEvents; the runtime subscribes through
+        /// _DSuperTopoEvents_EventProvider.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DSuperTopoEvents_ReadyStateChangeEventHandler ReadyStateChange;
     }
 }

@@ -94,6 +94,40 @@ namespace SuperTopoLib {
             }
         }
         
+        event _DSuperTopoEvents_ReadyStateChangeEventHandler _DSuperTopoEvents_Event.ReadyStateChange {
+            add {
+                this.add_ReadyStateChange(value);
+            }
+            remove {
+                this.remove_ReadyStateChange(value);
+            }
+        }
+        
+        /// <summary>
+        /// Unadvises every sink still in the list and releases the connection point, under the
+        /// same lock as add and remove.
+        /// </summary>
+        private void Cleanup() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (_DSuperTopoEvents_SinkHelper _DSuperTopoEvents_SinkHelper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(_DSuperTopoEvents_SinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        ~_DSuperTopoEvents_EventProvider() {
+            this.Cleanup();
+        }
+        
         /// <summary>
         /// container must implement IConnectionPointContainer, or the cast throws.
         /// </summary>
@@ -105,7 +139,7 @@ namespace SuperTopoLib {
         /// Runs the finalizer's cleanup now and stops the GC from running it a second time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
