@@ -1,6 +1,6 @@
 // Stand-in for the outside GIS object library (namespace SuperMapLib) whose datasets the topology
 // control works on. That library can't be had here; src/ calls no member of these types, so they are
-// interfaces with no members.
+// interfaces with no members, and one plain named object implements them all for callers to pass.
 namespace SuperMapLib
 {
   public interface soDatasetVector { }
@@ -12,4 +12,11 @@ namespace SuperMapLib
   public interface soLongArray { }
   public interface soGeoLine { }
   public interface soGeoPoint { }
+
+  public class NamedObject : soDatasetVector, soDataSource, soDatasetArray, soRecordset, soQueryDef, soStrings, soLongArray, soGeoLine, soGeoPoint
+  {
+    public NamedObject(string name) { Name = name; }
+
+    public string Name { get; }
+  }
 }
