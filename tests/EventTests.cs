@@ -28,6 +28,7 @@ public class EventTests
         events.ReadyStateChange += two;
         control.RaiseReadyStateChange();
         Assert.Equal((1, 1), (first, second));
+        Assert.Equal(new[] { "FindConnectionPoint(6b9c2c18-67df-4017-85d9-18ce45b3ed1e)" }, control.Log);
 
         events.ReadyStateChange -= () => { };
         Assert.Equal(2, control.AdvisedSinks);
@@ -44,6 +45,7 @@ public class EventTests
         events.ReadyStateChange += two;
         control.RaiseReadyStateChange();
         Assert.Equal((2, 3), (first, second));
+        Assert.Equal(2, control.Log.Count);
 
         // Dispose unadvises every sink still advised.
         ((IDisposable) events).Dispose();

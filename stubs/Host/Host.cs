@@ -122,6 +122,7 @@ namespace Host
 
     public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
     {
+      Received("FindConnectionPoint", riid);
       if (riid != typeof(_DSuperTopoEvents).GUID)
         throw new COMException("No connection point for " + riid, unchecked((int) 0x80040200));
       ppCP = (IConnectionPoint) Marshal.GetObjectForIUnknown(connectionPoint);
