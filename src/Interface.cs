@@ -5,15 +5,15 @@ namespace SuperTopoLib
   using System.Runtime.InteropServices;
 
   /// <summary>
-  /// InterfaceType(2) makes this a dispatch-only interface. Every call is routed through IDispatch
+  /// InterfaceIsIDispatch makes this a dispatch-only interface. Every call goes through IDispatch
   /// by its DispId, not by its position in the list, so the DispId values must match the
   /// component's type library exactly. Reordering members is harmless; changing an id calls a
   /// different method or fails.
   /// </summary>
   [ComImport()]
-  [InterfaceType(2)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   [Guid("EFAB7BA0-72AD-43E9-B929-F2D6CF560991")]
-  [TypeLibType(((short) 4112))]
+  [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
   public interface _DSuperTopo
   {
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -105,7 +105,7 @@ namespace SuperTopoLib
   /// <summary>
   /// The event source interface. The component raises ReadyStateChange on it through IDispatch.
   /// </summary>
-  [TypeLibType(((short) 0x1000)), Guid("6B9C2C18-67DF-4017-85D9-18CE45B3ED1E"), ComImport, InterfaceType(2)]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("6B9C2C18-67DF-4017-85D9-18CE45B3ED1E"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _DSuperTopoEvents
   {
     /// <summary>
@@ -188,10 +188,10 @@ namespace SuperTopoLib
   /// <summary>
   /// ComImport with this Guid means "new soTopoCheckClass()" creates the COM object registered
   /// under that class id. The extern members have no managed body and are forwarded to the object
-  /// by the runtime. ClassInterface 0 means no class interface is generated, so callers go through
-  /// the declared interfaces. TypeLibType 2 marks the class as creatable.
+  /// by the runtime. ClassInterfaceType.None means no class interface is generated, so callers go
+  /// through the declared interfaces. FCanCreate marks the class as creatable.
   /// </summary>
-  [Guid("99268B7B-E8DA-446A-B3EE-1D072153AABF"), TypeLibType(((short) 2)), ClassInterface((short) 0), ComImport]
+  [Guid("99268B7B-E8DA-446A-B3EE-1D072153AABF"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
   public class soTopoCheckClass : IsoTopoCheck, soTopoCheck
   {
     /// <summary>
