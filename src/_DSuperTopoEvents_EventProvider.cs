@@ -22,10 +22,8 @@ namespace SuperTopoLib {
         /// interface by its IID and starts a fresh sink list.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            System.Guid iid_System_Guid = new System.Guid(new byte[16] {24, 44, 156, 107, 223, 103, 23, 64, 133, 217, 24, 206, 69, 179, 237, 30});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_System_Guid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            System.Guid iid = new System.Guid(new byte[16] {24, 44, 156, 107, 223, 103, 23, 64, 133, 217, 24, 206, 69, 179, 237, 30});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -41,14 +39,12 @@ namespace SuperTopoLib {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _DSuperTopoEvents_SinkHelper _DSuperTopoEvents_SinkHelper = new _DSuperTopoEvents_SinkHelper();
-                int dwCookie = 0;
+                _DSuperTopoEvents_SinkHelper sinkHelper = new _DSuperTopoEvents_SinkHelper();
                 // Advise hands the sink to the component; the cookie must be stored before the
                 // sink is needed for removal.
-                this.m_ConnectionPoint.Advise(_DSuperTopoEvents_SinkHelper, out dwCookie);
-                _DSuperTopoEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DSuperTopoEvents_SinkHelper.m_ReadyStateChangeDelegate = value;
-                this.m_aEventSinkHelpers.Add(_DSuperTopoEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+                sinkHelper.m_ReadyStateChangeDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -66,11 +62,11 @@ namespace SuperTopoLib {
                     int index = 0;
                     if ((0 < cbSinks)) {
                         do {
-                            _DSuperTopoEvents_SinkHelper _DSuperTopoEvents_SinkHelper = ((_DSuperTopoEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((_DSuperTopoEvents_SinkHelper.m_ReadyStateChangeDelegate != null) 
-                                        && (_DSuperTopoEvents_SinkHelper.m_ReadyStateChangeDelegate.Equals(value) == true))) {
+                            _DSuperTopoEvents_SinkHelper sinkHelper = ((_DSuperTopoEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_ReadyStateChangeDelegate != null) 
+                                        && (sinkHelper.m_ReadyStateChangeDelegate.Equals(value) == true))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(_DSuperTopoEvents_SinkHelper.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // cbSinks is the count before removal, so 1 means the list is now
                                 // empty; the connection point is released and both fields set to
                                 // null so the next add calls Init again.
@@ -111,8 +107,8 @@ namespace SuperTopoLib {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint != null)) {
-                    foreach (_DSuperTopoEvents_SinkHelper _DSuperTopoEvents_SinkHelper in this.m_aEventSinkHelpers) {
-                        this.m_ConnectionPoint.Unadvise(_DSuperTopoEvents_SinkHelper.m_dwCookie);
+                    foreach (_DSuperTopoEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
